@@ -1,0 +1,339 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using QuaviTra;
+
+
+namespace HSNegociBO
+{
+    public class UsuariBal
+    {
+        //atributs privats de la bal
+        //es el camí per comunicar-nos amb la DB
+        HSDataClassesDataContext db = new HSDataClassesDataContext();
+
+
+        public bool VerificarClient(string user, string password)
+        {
+            //On comproba q el client ha iniciat sessió amb el seu usuari i password
+
+            Client cli = db.Clients.Where(exist => exist.userClient.Equals(user) && (exist.passwordClient.Equals(password))).FirstOrDefault();
+            if (cli == null)
+                throw new Exception("client no existeix");
+            return true;
+        }
+       
+        public bool VerificarEmpleat(string user, string password)
+        {
+            //On comproba q el empleat ha iniciat sessió amb el seu usuari i password
+
+            Empleat cli = db.Empleats.Where(exist => exist.userEmpleat.Equals(user) && (exist.passwordEmpleat.Equals(password))).FirstOrDefault();
+            if (cli == null)
+                throw new Exception("empleat no existeix");
+            return true;
+        }
+
+    }
+
+    public class ReservesRestauracioBal
+    {
+        HSDataClassesDataContext db = new HSDataClassesDataContext();
+        private string error;
+
+        public int AfegirReservaREST(int idclientRES, int idEspaiRES, DateTime? datareservaRES, TimeSpan? horaereservaRES)
+        {
+            //On es fa un Insert a la taula de reserves de la DB, perquè inserti una nova reserva de restauració amb les dades rebudes.            
+            Reserve cli = new Reserve();
+            db.Connection.Open();
+            cli.idClient = idclientRES;
+            cli.idEspai = idEspaiRES;           
+            cli.dataReserva = datareservaRES;
+            cli.horaReserva = horaereservaRES;
+            db.Reserves.InsertOnSubmit(cli);
+            db.SubmitChanges();            
+            db.Connection.Close();
+            
+            return cli.idReserva;
+        }
+
+        public void BaixaReservaREST(int idrest)
+        {
+            //On es fa un Delete a la taula de reserves de la DB, perquè esborri el que tingui el id com el que s'ha passat per paràmetres.
+            
+            Reserve cli = db.Reserves.Where(rst => rst.idReserva == idrest).FirstOrDefault();
+            db.Reserves.DeleteOnSubmit(cli);
+            db.SubmitChanges();
+
+        }
+
+        public Reserve ConsultaReservaREST(int idrest)
+        {
+            //On es fa un select a la taula de reserves de la DB, perquè retorni aquella entrada de la taula que tengui el id seleccionat per paràmetres.
+           
+            Reserve cli;
+            db.Connection.Open();
+            cli= db.Reserves.Where(rst => rst.idReserva.Equals(idrest)).FirstOrDefault();
+            
+
+            return cli;
+        }
+
+        public void ModificaReservaREST(Reserve novaReserva)
+        {          
+            //On es fa un Update a la taula de reserves de la DB, per trobar aquell registre pel seu id, i posar-li els nous valors passats per el objecte.
+            Reserve novaCli = db.Reserves.Where(rst => rst.idReserva == novaReserva.idReserva).FirstOrDefault();
+            novaCli.idReserva = novaReserva.idReserva;
+            novaCli.idClient = novaReserva.idClient;
+            novaCli.idActivitat=novaReserva.idActivitat;
+            novaCli.idEspai=novaReserva.idEspai;
+            novaCli.dataReserva=novaReserva.dataReserva;
+            novaCli.horaReserva=novaReserva.horaReserva;
+            novaCli.horaReservaS=novaReserva.horaReservaS;           
+            db.SubmitChanges();
+            
+        }
+        public List<Espai> LlistatipuseresturaperCombo()
+        {
+            List<Espai> aux = new List<Espai>();
+            List<Espai> miLista = db.Espais.OrderBy(r => r.idEspai).ThenBy(r=>r.idEspai).ThenBy(r=>r.nomEspai).ToList();
+
+            // Si LA LISTA TE ALGO
+            if (miLista.Count() > 0)
+            {
+                // Recorro mi lista 
+                foreach (Espai c in miLista)
+                    // Al obj de la listaAUX  le agrego lo que me llego a mi lista de  la consulta
+                    aux.Add(c);
+            }
+            // RETROTNO El OBJ
+            return aux;
+        }
+        public string Error
+        {
+            get { return error; }
+            set { error = value; }
+        }
+    }
+    
+    public class ServeiHabitacionsBal
+    {
+        HSDataClassesDataContext db = new HSDataClassesDataContext();
+
+        public int AfegirServei(int idClient, int idTipusServei, string text, DateTime? data, TimeSpan? hora)
+        {
+            //On es fa un Insert a la taula de serveis de la DB, perquè inserti un nou servei amb les dades rebudes.            
+            ServeiHabitacion cli = new ServeiHabitacion();
+            db.Connection.Open();
+            cli.idClient = idClient;
+            cli.idTipusServei = idTipusServei;
+            cli.horaServei = hora;
+            cli.dataServei = data;
+            cli.textServei = text;
+            db.ServeiHabitacions.InsertOnSubmit(cli);
+            db.SubmitChanges();
+            db.Connection.Close();
+            return cli.idServei;
+        }
+
+        public void BaixaServei(int id)
+        {
+            //On es fa un Delete a la taula de serveis de la DB, perquè esborri el que tingui el id com el que s'ha passat per paràmetres.
+            ServeiHabitacion cli = db.ServeiHabitacions.Where(s => s.idServei == id).FirstOrDefault();
+            db.ServeiHabitacions.DeleteOnSubmit(cli);
+            db.SubmitChanges();
+
+        }
+
+        public ServeiHabitacion ConsultaServei(int id)
+        {
+            //On es fa un select a la taula de serveis de la DB, perquè retorni aquella entrada de la taula que tengui el id seleccionat per paràmetres.
+
+            ServeiHabitacion cli;
+            db.Connection.Open();
+            cli = db.ServeiHabitacions.Where(e => e.idServei.Equals(id)).FirstOrDefault();
+
+
+            return cli;
+        }
+
+        public void ModificaServei(ServeiHabitacion nouServei)
+        {
+            //On es fa un Update a la taula de serveis de la DB, per trobar aquell registre pel seu id, i posar-li els nous valors passats per el objecte.
+            ServeiHabitacion novaCli = db.ServeiHabitacions.Where(e => e.idServei == nouServei.idServei).FirstOrDefault();
+            novaCli.idServei = nouServei.idServei;
+            novaCli.idClient = nouServei.idClient;           
+            novaCli.horaServei=nouServei.horaServei;
+            novaCli.dataServei = nouServei.dataServei;
+            novaCli.textServei = nouServei.textServei;
+            db.SubmitChanges();
+
+        }
+        public List<TipusServei> LlistatipusserveiperCombo()
+        {
+            List<TipusServei> aux = new List<TipusServei>();
+            List<TipusServei> miLista = db.TipusServeis.OrderBy(e => e.idServei).ToList();
+
+            // Si LA LISTA TE ALGO
+            if (miLista.Count() > 0)
+            {
+                // Recorro mi lista 
+                foreach (TipusServei c in miLista)
+                    // Al obj de la listaAUX  le agrego lo que me llego a mi lista de  la consulta
+                    aux.Add(c);
+            }
+            // RETROTNO El OBJ
+            return aux;
+        }
+
+
+    }
+    public class EspaisBal
+    {
+        HSDataClassesDataContext db = new HSDataClassesDataContext();
+        private string error;
+
+        public void AfegirEspai(int numespai, int tipusespai, string nomespai, string descripespai, TimeSpan horaespai, TimeSpan horaespaifi, int aforoespai, int tauespai)
+        {
+            //Aquí comprobem si existeix l'espai i, si no existeix, l'afegim
+            Espai cli;
+
+            cli = new Espai();
+
+            db.Connection.Open();
+
+            cli.idEspai = numespai;
+            cli.idTipusEspai = tipusespai;
+            cli.nomEspai = nomespai;
+            cli.descripcioEspai = descripespai;
+            cli.horariEspai = horaespai;
+            cli.horariEspaiFi = horaespaifi;
+            cli.aforamentEspai = aforoespai;
+            cli.taulesEspai=tauespai;
+
+            Espai novaEspai = db.Espais.Where(exist => exist.idEspai.Equals(numespai)).FirstOrDefault();
+            if (novaEspai != null)
+            {
+                throw new Exception("espai ja existeix");
+            }
+
+            db.Espais.InsertOnSubmit(cli);
+            db.SubmitChanges();
+            db.Connection.Close();
+        }
+
+        public void BaixaEspai(int idesp)
+        {
+            //On es fa un Delete a la taula d'espais de la DB, perquè esborri el que tingui el id com l'id d'Espai que s'ha passat per paràmetres.
+            Espai cli;
+
+            cli = db.Espais.Where(e => e.idEspai == idesp).FirstOrDefault();
+            db.Espais.DeleteOnSubmit(cli);
+            db.SubmitChanges();
+
+        }
+
+        public Espai ConsultaEspais(int idesp)
+        {
+            //Aquí seleccionem les dades de l'espai
+            Espai cli;
+            db.Connection.Open();
+            cli = db.Espais.Where(e => e.idEspai.Equals(idesp)).FirstOrDefault();
+
+
+            return cli;
+        }
+
+        public TipusEspai ConsultaTipusEspaiC(int tesp)
+        {
+            //Aquí seleccionem les dades del tipus d'espai
+            TipusEspai cli;
+
+            cli = db.TipusEspais.Where(e => e.idTipusEspais.Equals(tesp)).FirstOrDefault();
+
+            return cli;
+        }
+
+
+        public void ModificaEspai(Espai nouEspai)
+        {
+            //On es fa un Update a la taula d'espais de la DB, per trobar aquell registre pel seu id, i posar-li els nous valors passats per el objecte.
+            Espai novaCli = db.Espais.Where(e => e.idEspai == nouEspai.idEspai).FirstOrDefault();
+            novaCli.idEspai = nouEspai.idEspai;
+            novaCli.idTipusEspai = nouEspai.idTipusEspai;
+            novaCli.nomEspai = nouEspai.nomEspai;
+            novaCli.taulesEspai = nouEspai.taulesEspai;
+            novaCli.aforamentEspai = nouEspai.aforamentEspai;
+            novaCli.descripcioEspai = nouEspai.descripcioEspai;
+            novaCli.horariEspai = nouEspai.horariEspai;
+            novaCli.horariEspaiFi = nouEspai.horariEspaiFi;
+            db.SubmitChanges();
+
+        }
+        public List<TipusEspai> LlistatipuseespaiperCombo()
+        {
+            List<TipusEspai> aux = new List<TipusEspai>();
+            // Deginim lista 
+            try
+            {
+                List<TipusEspai> miLista = db.TipusEspais.OrderBy(e => e.idTipusEspais).ThenBy(e=>e.idTipusEspais).ThenBy(e=>e.tipusEspais).ToList();
+
+
+                // Si LA LISTA TE ALGO
+                if (miLista.Count() > 0)
+                {
+                    // Recorro mi lista 
+                    foreach (TipusEspai c in miLista)
+                        // Al obj de la listaAUX  le agrego lo que me llego a mi lista de  la consulta
+                        aux.Add(c);
+                }
+            }
+            catch
+            {
+                throw new Exception("ERROR LLISTA ESPAIS BAL");
+            }
+
+
+
+            // RETROTNO El OBJ
+            return aux;
+        }
+        public List<Espai> LlistatipuseresturaAmbTotsperCombo()
+        {
+            List<Espai> aux = new List<Espai>();
+            // Deginim lista 
+            try
+            {
+                List<Espai> miLista = db.Espais.OrderBy(r => r.idEspai).ThenBy(r=>r.idEspai).ThenBy(r=>r.nomEspai).ToList();
+
+
+                // Si LA LISTA TE ALGO
+                if (miLista.Count() > 0)
+                {
+                    // Recorro mi lista 
+                    foreach (Espai c in miLista)
+                        // Al obj de la listaAUX  le agrego lo que me llego a mi lista de  la consulta
+                        aux.Add(c);
+                }
+            }
+            catch
+            {
+                throw new Exception("ERROR LLISTA ESPAIS BAL");
+            }
+            Espai espais = new Espai();
+            espais.idEspai= 0;
+            espais.nomEspai = "Tots";
+            // Al obj de la listaAUX  le agrego lo que me llego a mi lista de  la consulta
+            aux.Add(espais);
+
+            // RETROTNO El OBJ
+            return aux;
+        }
+
+        public string Error
+        {
+            get { return error; }
+            set { error = value; }
+        }
+
+    }
+}

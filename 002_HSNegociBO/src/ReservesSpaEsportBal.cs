@@ -1,0 +1,76 @@
+namespace HSNegociBO {
+    using System;
+    using System.Linq;
+    using System.Data.Linq;
+    using System.Collections.Generic;
+    using QuaviTra;
+    
+    
+    public class ReservesSpaEsportBal {
+        
+        private HSDataClassesDataContext db = new HSDataClassesDataContext();
+        
+        public int AfegirReservaSE(int idclientSE, int idactivitatSE, System.Nullable<System.DateTime> datareservaSE, System.Nullable<System.TimeSpan> horaereservaSE, System.Nullable<System.TimeSpan> horasreservaSE) {
+            Reserve res = new Reserve();
+            // The connection is opened explicitly so the insert and submit share one open
+            // connection, and it is closed here again; if SubmitChanges throws, Close is skipped
+            // and the connection stays open.
+            db.Connection.Open();
+            res.idClient = idclientSE;
+            res.idActivitat = idactivitatSE;
+            res.dataReserva = datareservaSE;
+            res.horaReserva = horaereservaSE;
+            res.horaReservaS = horasreservaSE;
+            db.Reserves.InsertOnSubmit(res);
+            db.SubmitChanges();
+            db.Connection.Close();
+            // The key is read after SubmitChanges, which for a database-generated identity fills
+            // idReserva on the inserted entity; before the submit it is still zero.
+            return res.idReserva;
+        }
+        
+        public void BaixaReservaSE(int idrs) {
+            Reserve idasp;
+            // FirstOrDefault returns null when no booking has this number, and DeleteOnSubmit is
+            // then called with null.
+            idasp = db.Reserves.Where(spa => spa.idReserva == idrs).FirstOrDefault();
+            db.Reserves.DeleteOnSubmit(idasp);
+            db.SubmitChanges();
+        }
+        
+        public Reserve ConsultaReservaSE(int idrs) {
+            db.Connection.Open();
+            Reserve spa =  db.Reserves.Where(r => r.idReserva.Equals(idrs)).FirstOrDefault();
+            db.Connection.Close();
+            return spa;
+        }
+        
+        public void ModificaReservaSE(Reserve novaReserva) {
+            // The tracked entity is updated field by field rather than attaching novaReserva,
+            // because this context already tracks the row it loads.
+            Reserve spa = db.Reserves.Where(r => r.idReserva == novaReserva.idReserva).FirstOrDefault();
+            
+            spa.idReserva = novaReserva.idReserva;
+            spa.idClient = novaReserva.idClient;
+            spa.idActivitat = novaReserva.idActivitat;
+            spa.idEspai = novaReserva.idEspai;
+            spa.dataReserva = novaReserva.dataReserva;
+            spa.horaReserva = novaReserva.horaReserva;
+            spa.horaReservaS = novaReserva.horaReservaS;
+            db.SubmitChanges();
+        }
+        
+        public List<Activitat> LlistatipuseactivitatperCombo() {
+            List<Activitat> listatipus = new List<Activitat>();
+            // Activities come back ordered by idActivitat so the selection list shows them in a
+            // stable order; an empty table yields an empty list.
+            List<Activitat> listaactivitat = db.Activitats.OrderBy(a => a.idActivitat).ToList();
+            if (listaactivitat.Count() > 0) {
+                foreach (Activitat d in listaactivitat) {
+                    listatipus.Add(d);
+                }
+            }
+            return listatipus;
+        }
+    }
+}
