@@ -146,6 +146,17 @@ namespace HSNegociBO
             return (llistativisualitzaract);
         }
 
+        //Reserves d'activitats; 0 vol dir tots els clients o totes les activitats
+        public List<ReserveQuery> LlistareservesQueryEmpleat(int dni, int act)
+        {
+            IQueryable<Reserve> reserves = db.Reserves.Where(r => r.idActivitat != null);
+            if (dni != 0)
+                reserves = reserves.Where(r => r.idClient == dni);
+            if (act != 0)
+                reserves = reserves.Where(r => r.idActivitat == act);
+            return ReservesSpaEsportBal.LlistaReserveQuery(db, reserves);
+        }
+
         #endregion metodes
 
         #region PROPIETATS

@@ -108,6 +108,11 @@ namespace HSNegociBO
             // RETROTNO El OBJ
             return aux;
         }
+        public List<ReserveQuery> LlistarestauracioQuery(int dni)
+        {
+            //Les reserves d'espais del client: les que tenen idEspai.
+            return ReservesSpaEsportBal.LlistaReserveQuery(db, db.Reserves.Where(r => r.idEspai != null && r.idClient == dni));
+        }
         public string Error
         {
             get { return error; }
@@ -185,7 +190,38 @@ namespace HSNegociBO
             return aux;
         }
 
+        public List<ServeiHabitacionQuery> LlistareservesserveihabitacionsQuery(int dni)
+        {
+            //Les peticions de serveis d'habitacions del client.
+            return LlistaServeiHabitacionQuery(db, db.ServeiHabitacions.Where(s => s.idClient == dni));
+        }
 
+        //Llegeix les peticions amb el nom del tipus de servei i les dades del client, i construeix
+        //les ServeiHabitacionQuery en memòria: LINQ to SQL no les deixa construir dins la consulta.
+        internal static List<ServeiHabitacionQuery> LlistaServeiHabitacionQuery(HSDataClassesDataContext db, IQueryable<ServeiHabitacion> serveis)
+        {
+            var files = (from s in serveis
+                         join t in db.TipusServeis on s.idTipusServei equals (int?)t.idServei
+                         join c in db.Clients on s.idClient equals c.DNIClient
+                         orderby s.idServei
+                         select new { s, t.nomServei, c }).ToList();
+            List<ServeiHabitacionQuery> llista = new List<ServeiHabitacionQuery>();
+            foreach (var f in files)
+                llista.Add(new ServeiHabitacionQuery
+                {
+                    idServei = f.s.idServei,
+                    textServei = f.s.textServei,
+                    dataServei = f.s.dataServei,
+                    horaServei = f.s.horaServei,
+                    nomServei = f.nomServei,
+                    DNIClient = f.c.DNIClient.ToString(),
+                    nomClient = f.c.nomClient,
+                    cognom1Client = f.c.cognom1Client,
+                    cognom2Client = f.c.cognom2Client,
+                    idHabitacio = f.c.idHabitacio.ToString()
+                });
+            return llista;
+        }
     }
     public class EspaisBal
     {
@@ -327,6 +363,17 @@ namespace HSNegociBO
 
             // RETROTNO El OBJ
             return aux;
+        }
+
+        public List<ReserveQuery> LlistarespaisQueryEmpleats(int dni, int espai)
+        {
+            //Les reserves d'espais; 0 vol dir tots els clients o tots els espais.
+            IQueryable<Reserve> reserves = db.Reserves.Where(r => r.idEspai != null);
+            if (dni != 0)
+                reserves = reserves.Where(r => r.idClient == dni);
+            if (espai != 0)
+                reserves = reserves.Where(r => r.idEspai == espai);
+            return ReservesSpaEsportBal.LlistaReserveQuery(db, reserves);
         }
 
         public string Error

@@ -72,5 +72,36 @@ namespace HSNegociBO {
             }
             return listatipus;
         }
+        
+        public List<ReserveQuery> LlistareservesQuery(int dni) {
+            // Les reserves d'activitats del client: les que tenen idActivitat.
+            return LlistaReserveQuery(db, db.Reserves.Where(r => r.idActivitat != null && r.idClient == dni));
+        }
+        
+        // Llegeix les reserves amb el nom de l'activitat o de l'espai i les dades del client, i
+        // construeix les ReserveQuery en memòria: LINQ to SQL no les deixa construir dins la consulta.
+        internal static List<ReserveQuery> LlistaReserveQuery(HSDataClassesDataContext db, IQueryable<Reserve> reserves) {
+            var files = (from r in reserves
+                         join c in db.Clients on r.idClient equals (int?)c.DNIClient
+                         orderby r.idReserva
+                         select new { r, r.Activitat.nomActivitat, r.Espai.nomEspai, c }).ToList();
+            List<ReserveQuery> llista = new List<ReserveQuery>();
+            foreach (var f in files) {
+                llista.Add(new ReserveQuery {
+                    idReserva = f.r.idReserva,
+                    dataReserva = f.r.dataReserva,
+                    horaReserva = f.r.horaReserva,
+                    horaReservaS = f.r.horaReservaS,
+                    nomActivitat = f.nomActivitat,
+                    nomEspai = f.nomEspai,
+                    DNIClient = f.c.DNIClient.ToString(),
+                    nomClient = f.c.nomClient,
+                    cognom1Client = f.c.cognom1Client,
+                    cognom2Client = f.c.cognom2Client,
+                    idHabitacio = f.c.idHabitacio.ToString()
+                });
+            }
+            return llista;
+        }
     }
 }

@@ -95,6 +95,17 @@ namespace HSNegociBO
             return (llistatipusservei);
         }
 
+        //Peticions de serveis d'habitacions; 0 vol dir tots els clients o tots els tipus
+        public List<ServeiHabitacionQuery> LlistareservesserveihabitacionsQueryEmpleats(int dni, int servei)
+        {
+            IQueryable<ServeiHabitacion> serveis = db.ServeiHabitacions;
+            if (dni != 0)
+                serveis = serveis.Where(s => s.idClient == dni);
+            if (servei != 0)
+                serveis = serveis.Where(s => s.idTipusServei == servei);
+            return ServeiHabitacionsBal.LlistaServeiHabitacionQuery(db, serveis);
+        }
+
         #endregion metodes
 
         #region PROPIETATS
