@@ -221,8 +221,9 @@ sealed class Session
                 using var cmd = new NpgsqlCommand(statements[s], pg, tx);
                 foreach (var p in parameters) cmd.Parameters.Add(p.Clone());
                 using var reader = cmd.ExecuteReader();
-                long count = reader.FieldCount > 0 ? t.Results(reader) : reader.RecordsAffected;
-                t.Done((ushort)(s < statements.Count - 1 || rpc ? 0x01 : 0), count, true, done);
+                bool select = reader.FieldCount > 0;
+                long count = select ? t.Results(reader) : reader.RecordsAffected;
+                t.Done((ushort)(s < statements.Count - 1 || rpc ? 0x01 : 0), count, true, done, select ? 0xC1 : 0xC5);
             }
             if (statements.Count == 0 && !rpc) t.Done(0, 0, false, done);
         }
@@ -414,9 +415,10 @@ sealed class Tokens
         return BVarChar(now).BVarChar(before);
     }
 
-    public Tokens Done(ushort status, long count, bool counted, byte token)
+    // CurCmd 0xC1 marks a SELECT, whose count SqlClient leaves out of RecordsAffected.
+    public Tokens Done(ushort status, long count, bool counted, byte token, int command = 0)
     {
-        return U8(token).U16(status | (counted ? 0x10 : 0)).U16(0xC1).I64(count);
+        return U8(token).U16(status | (counted ? 0x10 : 0)).U16(command).I64(count);
     }
 
     public Tokens Error(string message)
@@ -439,20 +441,19 @@ sealed class Tokens
         U8(0x81).U16(reader.FieldCount);
         for (int i = 0; i < reader.FieldCount; i++)
         {
-            var type = reader.GetFieldType(i);
             string pgType = reader.GetDataTypeName(i);
             U16(0).U16(0).U16(0x0001);   // user type (4 bytes), flags: nullable
-            if (type == typeof(int) || type == typeof(short) || type == typeof(long))
+            if (pgType == "integer" || pgType == "smallint" || pgType == "bigint")
             {
                 kinds[i] = Kind.Int;
-                sizes[i] = type == typeof(long) ? 8 : type == typeof(short) ? 2 : 4;
+                sizes[i] = pgType == "bigint" ? 8 : pgType == "smallint" ? 2 : 4;
                 U8(0x26).U8((byte)sizes[i]);
             }
-            else if (type == typeof(bool)) { kinds[i] = Kind.Bit; U8(0x68).U8(1); }
-            else if (type == typeof(double) || type == typeof(float)) { kinds[i] = Kind.Float; U8(0x6D).U8(8); }
-            else if (type == typeof(TimeSpan)) { kinds[i] = Kind.Time; U8(0x29).U8(7); }
-            else if (type == typeof(DateTime) && pgType == "date") { kinds[i] = Kind.Date; U8(0x28); }
-            else if (type == typeof(DateTime)) { kinds[i] = Kind.DateTime2; U8(0x2A).U8(7); }
+            else if (pgType == "boolean") { kinds[i] = Kind.Bit; U8(0x68).U8(1); }
+            else if (pgType == "double precision" || pgType == "real") { kinds[i] = Kind.Float; U8(0x6D).U8(8); }
+            else if (pgType.StartsWith("time without")) { kinds[i] = Kind.Time; U8(0x29).U8(7); }
+            else if (pgType == "date") { kinds[i] = Kind.Date; U8(0x28); }
+            else if (pgType.StartsWith("timestamp")) { kinds[i] = Kind.DateTime2; U8(0x2A).U8(7); }
             else
             {
                 kinds[i] = Kind.Text;
@@ -482,16 +483,16 @@ sealed class Tokens
                         if (isNull) U8(0); else U8(8).Bytes(BitConverter.GetBytes(Convert.ToDouble(reader.GetValue(i))));
                         break;
                     case Kind.Date:
-                        if (isNull) U8(0); else U8(3).Little((reader.GetDateTime(i) - DateTime.MinValue).Days, 3);
+                        if (isNull) U8(0); else U8(3).Little((reader.GetFieldValue<DateTime>(i) - DateTime.MinValue).Days, 3);
                         break;
                     case Kind.Time:
-                        if (isNull) U8(0); else U8(5).Little(reader.GetTimeSpan(i).Ticks, 5);
+                        if (isNull) U8(0); else U8(5).Little(reader.GetFieldValue<TimeSpan>(i).Ticks, 5);
                         break;
                     case Kind.DateTime2:
                         if (isNull) U8(0);
                         else
                         {
-                            var d = reader.GetDateTime(i);
+                            var d = reader.GetFieldValue<DateTime>(i);
                             U8(8).Little(d.TimeOfDay.Ticks, 5).Little((d.Date - DateTime.MinValue).Days, 3);
                         }
                         break;
