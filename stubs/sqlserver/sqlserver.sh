@@ -19,16 +19,12 @@ su postgres -c "psql -qtAc \"SELECT 1 FROM pg_roles WHERE rolname = 'hotelspa'\"
 
 if [ "${1:-}" = "--recreate" ] || ! listening; then
   dotnet build -nologo -v q -c Release "$here/SqlServerStandIn.csproj" -o "$out" >/dev/null
-  if [ -f "$here/bin/standin.pid" ]; then
-    kill "$(cat "$here/bin/standin.pid")" 2>/dev/null || true
-    for _ in $(seq 50); do listening || break; sleep 0.1; done
-  fi
+  pkill -f "SqlServerStandIn.dll $port" && for _ in $(seq 50); do listening || break; sleep 0.1; done
   script=()
   if [ "${1:-}" = "--recreate" ] || ! su postgres -c "psql -qtAc \"SELECT 1 FROM pg_database WHERE datname = 'HotelSpa'\"" | grep -q 1; then
     script=("$root/001_QuaviTra/src/HotelSpa.sql")
   fi
   setsid nohup dotnet "$out/SqlServerStandIn.dll" "$port" "${script[@]}" >"$here/bin/standin.log" 2>&1 </dev/null &
-  echo $! >"$here/bin/standin.pid"
   for _ in $(seq 300); do listening && break; sleep 0.1; done
   listening || { cat "$here/bin/standin.log"; exit 1; }
 fi
