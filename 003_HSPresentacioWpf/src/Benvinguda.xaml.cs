@@ -80,7 +80,7 @@ namespace HSPresentacioWpf
         }
 
         /// <summary>
-        /// No handler in Benvinguda.xaml points here; as shown, Enter does not trigger sign-in.
+        /// The window's KeyDown points here, so Enter signs in as the button does.
         /// </summary>
         private void btnBenvinguda_KeyDown(object sender, KeyEventArgs e)
         {

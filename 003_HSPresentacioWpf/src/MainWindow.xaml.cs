@@ -133,15 +133,15 @@ namespace HSPresentacioWpf
                 
                 HSPresentacioWpf.HSServiceReference.HSIServiceClient serviceClient = new HSPresentacioWpf.HSServiceReference.HSIServiceClient();
 
-                texboxUser = textboxDni;
-                texboxPass.Text = comboBoxhabitacio.SelectedValue.ToString();
-
-                
                 try
                 {
+                    texboxUser = textboxDni;
+                    texboxPass.Text = comboBoxhabitacio.SelectedValue.ToString();
+
                     // int.Parse throws on empty or non-numeric text, and DateTime.Parse throws on
-                    // an empty date picker. Unboxing a null SelectedValue also throws. All of
-                    // these are caught below, and then nothing is sent.
+                    // an empty date picker. A null SelectedValue throws when it is read or
+                    // unboxed, as when no room is chosen. All of these are caught below, and then
+                    // nothing is sent.
                     serviceClient.AfegirClient(int.Parse(this.textboxDni.Text), this.textboxNom.Text, this.texboxcog1.Text, this.texboxcog2.Text, 
                         this.textboxAdreça.Text, this.texboxPoblacio.Text, (int)this.comboBoxProvincia.SelectedValue, this.texboxPais.Text, 
                         this.texboxTelefon.Text, this.texboxEmail.Text, int.Parse(this.texboxUser.Text), int.Parse(this.texboxPass.Text), DateTime.Parse(this.DPEntrada.Text),
