@@ -31,20 +31,26 @@ namespace HSNegociBO
             aact.horariActivitat = horaact;
             aact.horariActivitatfi = horaactfi;
             aact.duracio = duracioact;
-            actSSreg = (from exist in (db.Activitats)
-                                   where exist.idActivitat.Equals(numact)
-                                   select exist).FirstOrDefault();
+            try
+            {
+                actSSreg = (from exist in (db.Activitats)
+                                       where exist.idActivitat.Equals(numact)
+                                       select exist).FirstOrDefault();
 
-             if (actSSreg != null)
-                {
-                    throw new Exception("activitat ja existeix");
-                }
-                else
-                {
-                    db.Activitats.InsertOnSubmit(aact);
-                    db.SubmitChanges();
-                }
+                 if (actSSreg != null)
+                    {
+                        throw new Exception("activitat ja existeix");
+                    }
+                    else
+                    {
+                        db.Activitats.InsertOnSubmit(aact);
+                        db.SubmitChanges();
+                    }
+            }
+            finally
+            {
                 db.Connection.Close();
+            }
 
         }
 
@@ -69,6 +75,7 @@ namespace HSNegociBO
             fa = (from c in db.Activitats
                    where c.idActivitat.Equals(idact)
                    select c).FirstOrDefault();
+            db.Connection.Close();
             return fa;
         }
 

@@ -37,19 +37,25 @@ namespace HSNegociBO
             c.dataSortidaClient = dataS;
             c.idHabitacio = habitacio;
             c.tarCreditClient = tcredit;
-            clientq = (from exist in (db.Clients)
-                       where exist.DNIClient.Equals(dni)
-                       select exist).FirstOrDefault();
-            if (clientq != null)
+            try
             {
-                throw new Exception("client ja existeix");
+                clientq = (from exist in (db.Clients)
+                           where exist.DNIClient.Equals(dni)
+                           select exist).FirstOrDefault();
+                if (clientq != null)
+                {
+                    throw new Exception("client ja existeix");
+                }
+                else
+                {
+                    db.Clients.InsertOnSubmit(c);
+                    db.SubmitChanges();
+                }
             }
-            else
+            finally
             {
-                db.Clients.InsertOnSubmit(c);
-                db.SubmitChanges();
+                db.Connection.Close();
             }
-            db.Connection.Close();
         }
 
         //Baixa client
@@ -73,6 +79,7 @@ namespace HSNegociBO
             fc = (from c in db.Clients
                    where c.DNIClient.Equals(dni)
                    select c).FirstOrDefault();
+            db.Connection.Close();
             return fc;
         }
 

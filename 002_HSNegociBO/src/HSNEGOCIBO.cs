@@ -50,8 +50,14 @@ namespace HSNegociBO
             cli.dataReserva = datareservaRES;
             cli.horaReserva = horaereservaRES;
             db.Reserves.InsertOnSubmit(cli);
-            db.SubmitChanges();            
-            db.Connection.Close();
+            try
+            {
+                db.SubmitChanges();
+            }
+            finally
+            {
+                db.Connection.Close();
+            }
             
             return cli.idReserva;
         }
@@ -73,7 +79,7 @@ namespace HSNegociBO
             Reserve cli;
             db.Connection.Open();
             cli= db.Reserves.Where(rst => rst.idReserva.Equals(idrest)).FirstOrDefault();
-            
+            db.Connection.Close();
 
             return cli;
         }
@@ -135,8 +141,14 @@ namespace HSNegociBO
             cli.dataServei = data;
             cli.textServei = text;
             db.ServeiHabitacions.InsertOnSubmit(cli);
-            db.SubmitChanges();
-            db.Connection.Close();
+            try
+            {
+                db.SubmitChanges();
+            }
+            finally
+            {
+                db.Connection.Close();
+            }
             return cli.idServei;
         }
 
@@ -156,7 +168,7 @@ namespace HSNegociBO
             ServeiHabitacion cli;
             db.Connection.Open();
             cli = db.ServeiHabitacions.Where(e => e.idServei.Equals(id)).FirstOrDefault();
-
+            db.Connection.Close();
 
             return cli;
         }
@@ -167,6 +179,7 @@ namespace HSNegociBO
             ServeiHabitacion novaCli = db.ServeiHabitacions.Where(e => e.idServei == nouServei.idServei).FirstOrDefault();
             novaCli.idServei = nouServei.idServei;
             novaCli.idClient = nouServei.idClient;           
+            novaCli.idTipusServei = nouServei.idTipusServei;
             novaCli.horaServei=nouServei.horaServei;
             novaCli.dataServei = nouServei.dataServei;
             novaCli.textServei = nouServei.textServei;
@@ -246,15 +259,21 @@ namespace HSNegociBO
             cli.aforamentEspai = aforoespai;
             cli.taulesEspai=tauespai;
 
-            Espai novaEspai = db.Espais.Where(exist => exist.idEspai.Equals(numespai)).FirstOrDefault();
-            if (novaEspai != null)
+            try
             {
-                throw new Exception("espai ja existeix");
-            }
+                Espai novaEspai = db.Espais.Where(exist => exist.idEspai.Equals(numespai)).FirstOrDefault();
+                if (novaEspai != null)
+                {
+                    throw new Exception("espai ja existeix");
+                }
 
-            db.Espais.InsertOnSubmit(cli);
-            db.SubmitChanges();
-            db.Connection.Close();
+                db.Espais.InsertOnSubmit(cli);
+                db.SubmitChanges();
+            }
+            finally
+            {
+                db.Connection.Close();
+            }
         }
 
         public void BaixaEspai(int idesp)
@@ -274,7 +293,7 @@ namespace HSNegociBO
             Espai cli;
             db.Connection.Open();
             cli = db.Espais.Where(e => e.idEspai.Equals(idesp)).FirstOrDefault();
-
+            db.Connection.Close();
 
             return cli;
         }

@@ -13,8 +13,7 @@ namespace HSNegociBO {
         public int AfegirReservaSE(int idclientSE, int idactivitatSE, System.Nullable<System.DateTime> datareservaSE, System.Nullable<System.TimeSpan> horaereservaSE, System.Nullable<System.TimeSpan> horasreservaSE) {
             Reserve res = new Reserve();
             // The connection is opened explicitly so the insert and submit share one open
-            // connection, and it is closed here again; if SubmitChanges throws, Close is skipped
-            // and the connection stays open.
+            // connection, and it is closed again even when SubmitChanges throws.
             db.Connection.Open();
             res.idClient = idclientSE;
             res.idActivitat = idactivitatSE;
@@ -22,8 +21,12 @@ namespace HSNegociBO {
             res.horaReserva = horaereservaSE;
             res.horaReservaS = horasreservaSE;
             db.Reserves.InsertOnSubmit(res);
-            db.SubmitChanges();
-            db.Connection.Close();
+            try {
+                db.SubmitChanges();
+            }
+            finally {
+                db.Connection.Close();
+            }
             // The key is read after SubmitChanges, which for a database-generated identity fills
             // idReserva on the inserted entity; before the submit it is still zero.
             return res.idReserva;

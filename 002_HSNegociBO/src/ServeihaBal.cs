@@ -24,20 +24,26 @@ namespace HSNegociBO
             db.Connection.Open();
             se.idServei = numservei;
             se.nomServei = nomservei;
-            serveiser = (from exist in (db.TipusServeis)
-                                   where exist.idServei.Equals(numservei)
-                                   select exist).FirstOrDefault();
+            try
+            {
+                serveiser = (from exist in (db.TipusServeis)
+                                       where exist.idServei.Equals(numservei)
+                                       select exist).FirstOrDefault();
 
-            if (serveiser != null)
-            {
-                throw new Exception("servei d'habitacions ja existeix");
+                if (serveiser != null)
+                {
+                    throw new Exception("servei d'habitacions ja existeix");
+                }
+                else
+                {
+                    db.TipusServeis.InsertOnSubmit(se);
+                    db.SubmitChanges();
+                }
             }
-            else
+            finally
             {
-                db.TipusServeis.InsertOnSubmit(se);
-                db.SubmitChanges();
+                db.Connection.Close();
             }
-            db.Connection.Close();
 
         }
 
@@ -62,6 +68,7 @@ namespace HSNegociBO
             servs = (from s in db.TipusServeis
                   where s.idServei.Equals(numservei)
                   select s).FirstOrDefault();
+            db.Connection.Close();
             return servs;
         }
 

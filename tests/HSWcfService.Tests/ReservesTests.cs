@@ -103,8 +103,11 @@ namespace HSWcfService.Tests
 
             var peticio = h.Servei.ConsultaServei(Peticio(client2, tipus1));
             peticio.textServei = "Dues tovalloles més";
+            peticio.idTipusServei = tipus2;
             h.Servei.ModificaServei(peticio);
-            Assert.Equal("Dues tovalloles més", h.Servei.ConsultaServei(peticio.idServei).textServei);
+            peticio = h.Servei.ConsultaServei(peticio.idServei);
+            Assert.Equal("Dues tovalloles més", peticio.textServei);
+            Assert.Equal(tipus2, peticio.idTipusServei);
             Assert.Null(h.Servei.ConsultaReservaSE(999999));
         }
 
