@@ -22,7 +22,7 @@ namespace HSWcfService
             catch (Exception exception)
             {
                 bal.Error = exception.Message;
-                return new Client();
+                throw;
             }
         }
 
@@ -36,6 +36,7 @@ namespace HSWcfService
             catch (Exception exception)
             {
                 bal.Error = exception.Message;
+                throw;
             }
         }
 
@@ -62,7 +63,7 @@ namespace HSWcfService
             catch (Exception exception)
             {
                 bal.Error = exception.Message;
-                return new System.Collections.Generic.List<Provincia>();
+                throw;
             }
         }
         public System.Collections.Generic.List<Habitacio> LlistahabitacioperCombo()
@@ -75,7 +76,7 @@ namespace HSWcfService
             catch (Exception exception)
             {
                 bal.Error = exception.Message;
-                return new System.Collections.Generic.List<Habitacio>();
+                throw;
             }
         }
         public System.Collections.Generic.List<ClientSimple> LlistanomsClients()
@@ -88,7 +89,7 @@ namespace HSWcfService
             catch (Exception exception)
             {
                 bal.Error = exception.Message;
-                return new System.Collections.Generic.List<ClientSimple>();
+                throw;
             }
         }
         public Provincia ConsultaProvinciaC(int prov)
@@ -101,7 +102,7 @@ namespace HSWcfService
             catch (Exception exception)
             {
                 bal.Error = exception.Message;
-                return new Provincia();
+                throw;
             }
         }
 

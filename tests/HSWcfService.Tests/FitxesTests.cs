@@ -53,6 +53,8 @@ namespace HSWcfService.Tests
             Assert.Equal(8, marc.provinciaClient);
             h.Servei.BaixaClient(31000005);
             Assert.Null(h.Servei.ConsultaClient(31000005));
+            // Una baixa que falla (el client ja no hi és) arriba al client com a error.
+            Assert.ThrowsAny<FaultException>(() => h.Servei.BaixaClient(31000005));
             Assert.Equal("Clara", h.Servei.ConsultaClient(31000006).nomClient);
         }
 
