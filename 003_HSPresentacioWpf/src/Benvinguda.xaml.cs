@@ -39,6 +39,7 @@ namespace HSPresentacioWpf
                     try
                     {
                         bool log = servei.VerificarClient(textboxUsuari.Text, textboxPass.Password);
+                        servei.Close();
                         // A false result (wrong credentials) shows nothing and leaves the window
                         // open; only an exception reaches the message box.
                         if (log == true)
@@ -56,6 +57,7 @@ namespace HSPresentacioWpf
                     }
                     catch (Exception ex)
                     {
+                        servei.Abort();
                         MessageBox.Show(ex.Message);
                     }
                 }
@@ -64,6 +66,7 @@ namespace HSPresentacioWpf
                     try
                     {
                         bool login = servei.VerificarEmpleats(textboxUsuari.Text, textboxPass.Password);
+                        servei.Close();
                         if (login == true)
                         {
                             MainWindow mainmenu = new MainWindow();
@@ -73,6 +76,7 @@ namespace HSPresentacioWpf
                     }
                     catch (Exception ex)
                     {
+                        servei.Abort();
                         MessageBox.Show(ex.Message);
                     }
                 }

@@ -45,6 +45,7 @@ namespace HSPresentacioWpf
             this.cboTipusServei.DisplayMemberPath = "nomServei";
             this.cboTipusServei.SelectedValuePath = "idServei";
             this.cboTipusServei.ItemsSource = ServeiBD.LlistatipusserveiperCombo();
+            ServeiBD.Close();
 
             // Thirty slots exactly fill the range: 06:00 to 20:30 in 30-minute steps is (21 - 6) ×
             // 2 = 30 entries, and 21:00 itself is excluded. Moving the end later or shrinking the
@@ -96,6 +97,7 @@ namespace HSPresentacioWpf
                     // The catch below shows that error instead of a validation message. The client
                     // id comes from the read-only text box, not from dniClient.
                     int result = ServeiBD.AfegirReservaSE(int.Parse(textBoxIdClient.Text), (int)cboEsport.SelectedValue, data, horainici, horafi);
+                    ServeiBD.Close();
 
 
 
@@ -112,6 +114,7 @@ namespace HSPresentacioWpf
             }
             catch (Exception ex)
             {
+                ServeiBD.Abort();
 
                 MessageBox.Show(ex.Message, "ERROR AFEGIR RESERVA PRES");
             }
@@ -129,6 +132,7 @@ namespace HSPresentacioWpf
             // Each selection makes a fresh service call and keeps the result, so later handlers
             // see the last queried activity.
             activitatEnConsulta = ServeiBD.ConsultaActivitat((int)cboEsport.SelectedValue);
+            ServeiBD.Close();
             this.gridspasport.DataContext = activitatEnConsulta as Activitat;
         }
 
@@ -164,6 +168,7 @@ namespace HSPresentacioWpf
                     // Unlike the sports booking, no end time is sent. Only the date is validated
                     // here, and a null space selection throws at the cast.
                     int result = ServeiBD.AfegirReservaREST(int.Parse(textBoxIdClient.Text), (int)cboRestauracio.SelectedValue, data, horainici);
+                    ServeiBD.Close();
 
 
 
@@ -177,6 +182,7 @@ namespace HSPresentacioWpf
             }
             catch (Exception ex)
             {
+                ServeiBD.Abort();
 
                 MessageBox.Show(ex.Message, "ERROR AFEGIR RESERVA PRES");
             }
@@ -188,6 +194,7 @@ namespace HSPresentacioWpf
             if (cboRestauracio.SelectedValue == null) return;
             HSIServiceClient ServeiBD = new HSIServiceClient();
             espaiEnConsulta = ServeiBD.ConsultaEspais((int)cboRestauracio.SelectedValue);
+            ServeiBD.Close();
             this.gridrestauracio.DataContext = espaiEnConsulta as Espai;
         }
 
@@ -221,6 +228,7 @@ namespace HSPresentacioWpf
                
                 // A null service type throws at the cast and is reported by the catch.
                 int result = ServeiBD.AfegirServei(int.Parse(textBoxIdClient.Text), (int)cboTipusServei.SelectedValue, textboxText.Text, data, horariinici);
+                ServeiBD.Close();
                 // The service return value is shown as the new service id.
                 textboxIdServei.Text = result + "";
 
@@ -229,6 +237,7 @@ namespace HSPresentacioWpf
             }
             catch (Exception ex)
             {
+                ServeiBD.Abort();
 
                 MessageBox.Show(ex.Message, "ERROR AFEGIR SERVEI PRES");
             }
@@ -247,10 +256,11 @@ namespace HSPresentacioWpf
         private void btnmostrardadesclients_Click(object sender, RoutedEventArgs e)
         {
             HSIServiceClient ServeiBD = new HSIServiceClient();
-            // The rows come back for the id shown in the header box. Columns.Count is used as the
-            // "any rows" test.
+            // The rows come back for the id shown in the header box. Items.Count is used as the
+            // "any rows" test: the columns are built from the row type even when no row came back.
             this.datagridconsultaclients.ItemsSource = ServeiBD.LlistareservesserveihabitacionsQuery(int.Parse(textBoxIdClient.Text));
-            if (this.datagridconsultaclients.Columns.Count > 0)
+            ServeiBD.Close();
+            if (this.datagridconsultaclients.Items.Count > 0)
             {
                 ((Microsoft.Windows.Controls.DataGridBoundColumn)this.datagridconsultaclients.Columns[2]).Binding.StringFormat = "dd/MM/yyyy";
                 datagridconsultaclients.Columns[5].Visibility = Visibility.Hidden;
@@ -280,19 +290,29 @@ namespace HSPresentacioWpf
                 if (resultatMsg == MessageBoxResult.OK)
                 {
                     // The cast assumes the grid rows are ServeiHabitacionQuery, as returned by the
-                    // listing call above. Any other row type throws InvalidCastException, and this
-                    // handler has no catch.
+                    // listing call above. Any other row type throws InvalidCastException, which no
+                    // catch here handles.
                     QuaviTra.ServeiHabitacionQuery Sv = (QuaviTra.ServeiHabitacionQuery)selectedItems;//--->Cast explicit "dimoni dorat del compilador!!"
                     HSIServiceClient ServeiBD = new HSIServiceClient();
-                    ServeiBD.BaixaServei(Sv.idServei);
+                    try
+                    {
+                        ServeiBD.BaixaServei(Sv.idServei);
+                    }
+                    catch (Exception ex)
+                    {
+                        ServeiBD.Abort();
+                        MessageBox.Show(ex.Message, "ERROR BAIXA SERVEI PRES");
+                        return;
+                    }
 
                     MessageBox.Show("servei eliminat");
                     // The grid is reloaded after the delete, and the column formatting is
                     // reapplied with the same indices as the show handler. Keep both places in
                     // step.
                     this.datagridconsultaclients.ItemsSource = ServeiBD.LlistareservesserveihabitacionsQuery(int.Parse(textBoxIdClient.Text));
+                    ServeiBD.Close();
 
-                    if (this.datagridconsultaclients.Columns.Count > 0)
+                    if (this.datagridconsultaclients.Items.Count > 0)
                     {
                         ((Microsoft.Windows.Controls.DataGridBoundColumn)this.datagridconsultaclients.Columns[2]).Binding.StringFormat = "dd/MM/yyyy";
                         datagridconsultaclients.Columns[5].Visibility = Visibility.Hidden;
@@ -320,7 +340,8 @@ namespace HSPresentacioWpf
             // Column 1 holds the date here, and columns 5 to 10 are hidden. These indices depend
             // on the booking row type.
             this.datagridconsultaclientsReserva.ItemsSource = ServeiBD.LlistareservesQuery(int.Parse(textBoxIdClient.Text));
-            if (this.datagridconsultaclientsReserva.Columns.Count > 0)
+            ServeiBD.Close();
+            if (this.datagridconsultaclientsReserva.Items.Count > 0)
             {
                 ((Microsoft.Windows.Controls.DataGridBoundColumn)this.datagridconsultaclientsReserva.Columns[1]).Binding.StringFormat = "dd/MM/yyyy";
                 datagridconsultaclientsReserva.Columns[5].Visibility = Visibility.Hidden;
@@ -353,14 +374,24 @@ namespace HSPresentacioWpf
                     // call.
                     QuaviTra.ReserveQuery Sv = (QuaviTra.ReserveQuery)selectedItems;//--->Cast explicit "dimoni dorat del compilador!!"
                     HSIServiceClient ServeiBD = new HSIServiceClient();
-                    ServeiBD.BaixaReservaSE(Sv.idReserva);
+                    try
+                    {
+                        ServeiBD.BaixaReservaSE(Sv.idReserva);
+                    }
+                    catch (Exception ex)
+                    {
+                        ServeiBD.Abort();
+                        MessageBox.Show(ex.Message, "ERROR BAIXA RESERVA PRES");
+                        return;
+                    }
 
                     MessageBox.Show("reserva eliminada");
                     // The reload must use the same query and column indices as the show handler
                     // above.
                     this.datagridconsultaclientsReserva.ItemsSource = ServeiBD.LlistareservesQuery(int.Parse(textBoxIdClient.Text));
+                    ServeiBD.Close();
 
-                    if (this.datagridconsultaclientsReserva.Columns.Count > 0)
+                    if (this.datagridconsultaclientsReserva.Items.Count > 0)
                     {
                         ((Microsoft.Windows.Controls.DataGridBoundColumn)this.datagridconsultaclientsReserva.Columns[1]).Binding.StringFormat = "dd/MM/yyyy";
                         datagridconsultaclientsReserva.Columns[5].Visibility = Visibility.Hidden;
@@ -391,7 +422,8 @@ namespace HSPresentacioWpf
             // This grid uses different indices from the bookings grid: column 1 is the date, and
             // 3, 4 and 6 to 10 are hidden, so column 5 stays visible.
             this.datagridconsultesclientsrestaruacio.ItemsSource = ServeiBD.LlistarestauracioQuery(int.Parse(textBoxIdClient.Text));
-            if (this.datagridconsultesclientsrestaruacio.Columns.Count > 0)
+            ServeiBD.Close();
+            if (this.datagridconsultesclientsrestaruacio.Items.Count > 0)
             {
                 ((Microsoft.Windows.Controls.DataGridBoundColumn)this.datagridconsultesclientsrestaruacio.Columns[1]).Binding.StringFormat = "dd/MM/yyyy";
                 datagridconsultesclientsrestaruacio.Columns[3].Visibility = Visibility.Hidden;
@@ -423,14 +455,24 @@ namespace HSPresentacioWpf
                     // restaurant removal call, not the sports one.
                     QuaviTra.ReserveQuery Sv = (QuaviTra.ReserveQuery)selectedItems;//--->Cast explicit "dimoni dorat del compilador!!"
                     HSIServiceClient ServeiBD = new HSIServiceClient();
-                    ServeiBD.BaixaReservaREST(Sv.idReserva);
+                    try
+                    {
+                        ServeiBD.BaixaReservaREST(Sv.idReserva);
+                    }
+                    catch (Exception ex)
+                    {
+                        ServeiBD.Abort();
+                        MessageBox.Show(ex.Message, "ERROR BAIXA RESERVA PRES");
+                        return;
+                    }
 
                     MessageBox.Show("reserva espai eliminada");
                     // The grid is reloaded with the same query and column indices as
                     // btnreservesespais_Click.
                     this.datagridconsultesclientsrestaruacio.ItemsSource = ServeiBD.LlistarestauracioQuery(int.Parse(textBoxIdClient.Text));
+                    ServeiBD.Close();
 
-                    if (this.datagridconsultesclientsrestaruacio.Columns.Count > 0)
+                    if (this.datagridconsultesclientsrestaruacio.Items.Count > 0)
                     {
                         ((Microsoft.Windows.Controls.DataGridBoundColumn)this.datagridconsultesclientsrestaruacio.Columns[1]).Binding.StringFormat = "dd/MM/yyyy";
                         datagridconsultesclientsrestaruacio.Columns[3].Visibility = Visibility.Hidden;

@@ -117,6 +117,7 @@ namespace HSPresentacioWpf
             cboclientconsultaserveis.DisplayMemberPath = "NomComplet";
             cboclientconsultaserveis.SelectedValuePath = "DNI";
             cboclientconsultaserveis.ItemsSource = serviceClient.LlistanomsClients();
+            serviceClient.Close();
 
         }
 
@@ -135,7 +136,7 @@ namespace HSPresentacioWpf
 
                 try
                 {
-                    texboxUser = textboxDni;
+                    texboxUser.Text = textboxDni.Text;
                     texboxPass.Text = comboBoxhabitacio.SelectedValue.ToString();
 
                     // int.Parse throws on empty or non-numeric text, and DateTime.Parse throws on
@@ -146,10 +147,12 @@ namespace HSPresentacioWpf
                         this.textboxAdreça.Text, this.texboxPoblacio.Text, (int)this.comboBoxProvincia.SelectedValue, this.texboxPais.Text, 
                         this.texboxTelefon.Text, this.texboxEmail.Text, int.Parse(this.texboxUser.Text), int.Parse(this.texboxPass.Text), DateTime.Parse(this.DPEntrada.Text),
                         DateTime.Parse(this.DPSortida.Text), (int)this.comboBoxhabitacio.SelectedValue, this.texboxTcredit.Text);
+                    serviceClient.Close();
                     MessageBox.Show("Client afegit");
                 }
                 catch (Exception J)
                 {
+                    serviceClient.Abort();
                     MessageBox.Show(J.Message, "ERROR AFEGIR CLIENT PRES"); 
                 }
             }
@@ -203,6 +206,7 @@ namespace HSPresentacioWpf
             int ValorClient = RetornaValor;
             
             clientEnConsulta = serviceClient.ConsultaClient(ValorClient);
+            serviceClient.Close();
             if (clientEnConsulta != null)
             {
                 // Sets the guest as the data context of the whole tab. Modifica later sends the
@@ -230,10 +234,17 @@ namespace HSPresentacioWpf
                     + " serà donat de baixa", "BAIXA", MessageBoxButton.OKCancel);
                 if (result == MessageBoxResult.OK)
                 {
-                    // This call sits outside any try, unlike the removals of activities, spaces
-                    // and services.
-                    serviceClient.BaixaClient(clientEnConsulta.DNIClient);
-                    MessageBox.Show("client eliminat");
+                    try
+                    {
+                        serviceClient.BaixaClient(clientEnConsulta.DNIClient);
+                        serviceClient.Close();
+                        MessageBox.Show("client eliminat");
+                    }
+                    catch (Exception k)
+                    {
+                        serviceClient.Abort();
+                        MessageBox.Show("Error durant la baixa: " + k.Message, "Error Baixa");
+                    }
                 }
             }
             else
@@ -255,10 +266,12 @@ namespace HSPresentacioWpf
                     // Sends the whole object that is held, not the contents of the text boxes read
                     // one by one.
                     serviceClient.ModificaClient(clientEnConsulta);
+                    serviceClient.Close();
                     MessageBox.Show("client modificat");
                 }
                 catch (Exception l)
                 {
+                    serviceClient.Abort();
                     MessageBox.Show("Error durant la modificacio: " + l.Message, "Error modificacio");
                 }
 
@@ -347,10 +360,12 @@ namespace HSPresentacioWpf
                     // empty box throws, and the exception is caught below.
                     serviceClient.AfegirActivitat(int.Parse(this.textboxIdActivitat.Text), (int)this.cboTipusActivitat.SelectedValue, this.textboxNomActivitat.Text, this.textboxLlocActivitat.Text,
                         this.textboxDescripcio.Text, TimeSpan.Parse(this.textboxHorariInici.Text), TimeSpan.Parse(this.textboxHorariFi.Text), TimeSpan.Parse(this.textBoxDuracioAct.Text));
+                    serviceClient.Close();
                     MessageBox.Show("Activitat afegida", "AVIS ACTIVITATBAL", MessageBoxButton.OK, MessageBoxImage.Exclamation);
                 }
                 catch (Exception J) 
                 {
+                    serviceClient.Abort();
                     MessageBox.Show(J.Message, "ERROR AFEGIR ACTIVITTAT PRES");
                 }
             }
@@ -377,6 +392,7 @@ namespace HSPresentacioWpf
             // A null result means there is no activity with that id. In that case the grid keeps
             // the previous data context.
             activitatEnConsulta = serviceClient.ConsultaActivitat(ValorNomActivitat);
+            serviceClient.Close();
             if (activitatEnConsulta != null)
             {
                 gridMoficiaActivitat.DataContext = activitatEnConsulta;
@@ -404,10 +420,12 @@ namespace HSPresentacioWpf
                         // Removes by the id of the activity held, not by the text that is
                         // currently in the id box.
                         serviceClient.BaixaActivitat(activitatEnConsulta.idActivitat);
+                        serviceClient.Close();
                         MessageBox.Show("activitat eliminada");
                     }
                     catch (Exception k)
                     {
+                        serviceClient.Abort();
                         MessageBox.Show("Error durant la baixa: " + k.Message, "Error Baixa");
                     }
                 }
@@ -430,10 +448,12 @@ namespace HSPresentacioWpf
                 try
                 {
                     serviceClient.ModificaActivitat(activitatEnConsulta);
+                    serviceClient.Close();
                     MessageBox.Show("activitat modificada");
                 }
                 catch (Exception l)
                 {
+                    serviceClient.Abort();
                     MessageBox.Show("Error durant la modificació " + l.Message, "Error modificacio");
                 }
 
@@ -523,10 +543,12 @@ namespace HSPresentacioWpf
                     // the error is shown below.
                     serviceClient.AfegirEspai(int.Parse(this.textboxIdEspaisA.Text), (int)this.cboTipusEspaisA.SelectedValue, this.textboxNomEspaisA.Text,
                         this.textboxDescripcioEspaisA.Text, TimeSpan.Parse(this.textboxHorariIniciEspaisA.Text), TimeSpan.Parse(this.textboxHorariFiEspaisA.Text), int.Parse(this.textboxAforamentEspaisA.Text), int.Parse(this.textboxTaulesEspaisA.Text));
+                    serviceClient.Close();
                     MessageBox.Show("Espai afegit", "AVIS ESPAIBAL", MessageBoxButton.OK, MessageBoxImage.Exclamation);
                 }
                 catch (Exception J)
                 {
+                    serviceClient.Abort();
                     MessageBox.Show(J.Message, "ERROR AFEGIR ESPAI PRES");
                 }
             }
@@ -551,6 +573,7 @@ namespace HSPresentacioWpf
             int ValorEspai = RetornaValorEspai;
 
             espaiEnConsulta = serviceClient.ConsultaEspais(ValorEspai);
+            serviceClient.Close();
             if (espaiEnConsulta != null)
             {
                 gridModificaEspai.DataContext = espaiEnConsulta;
@@ -577,10 +600,12 @@ namespace HSPresentacioWpf
                     {
                         // Removes by the id of the space held.
                         serviceClient.BaixaEspai(espaiEnConsulta.idEspai);
+                        serviceClient.Close();
                         MessageBox.Show("espai eliminada");
                     }
                     catch (Exception k)
                     {
+                        serviceClient.Abort();
                         MessageBox.Show("Error durant la baixa: " + k.Message, "Error Baixa");
                     }
                 }
@@ -600,10 +625,12 @@ namespace HSPresentacioWpf
                 {
                     // Sends the space object as it is held.
                     serviceClient.ModificaEspai(espaiEnConsulta);
+                    serviceClient.Close();
                     MessageBox.Show("espai modificada");
                 }
                 catch (Exception l)
                 {
+                    serviceClient.Abort();
                     MessageBox.Show("Error durant la modificació " + l.Message, "Error modificacio");
                 }
 
@@ -673,10 +700,12 @@ namespace HSPresentacioWpf
                 {
                     // Only the id and the name are sent when a service is created.
                     serviceClient.AfegirServeiE(int.Parse(this.textboxIdServei.Text), this.textboxNomServeiA.Text);
+                    serviceClient.Close();
                     MessageBox.Show("servei afegit", "AVIS SERVEIBAL", MessageBoxButton.OK, MessageBoxImage.Exclamation);
                 }
                 catch (Exception J)
                 {
+                    serviceClient.Abort();
                     MessageBox.Show(J.Message, "ERROR AFEGIR SERVEI PRES");
                 }
             }
@@ -703,10 +732,12 @@ namespace HSPresentacioWpf
                     {
                         // Removes by the id of the service held.
                         serviceClient.BaixaServeiE(serveiEnConsulta.idServei);
+                        serviceClient.Close();
                         MessageBox.Show("servei eliminada");
                     }
                     catch (Exception k)
                     {
+                        serviceClient.Abort();
                         MessageBox.Show("Error durant la baixa: " + k.Message, "Error Baixa");
                     }
                 }
@@ -724,6 +755,7 @@ namespace HSPresentacioWpf
             int ValorServei = RetornaValorServei;
 
             serveiEnConsulta = serviceClient.ConsultaServeiE(ValorServei);
+            serviceClient.Close();
             if (serveiEnConsulta != null)
             {
                 gridModificaServei.DataContext = serveiEnConsulta;
@@ -746,10 +778,12 @@ namespace HSPresentacioWpf
                 try
                 {
                     serviceClient.ModificaServeiE(serveiEnConsulta);
+                    serviceClient.Close();
                     MessageBox.Show("servei modificat");
                 }
                 catch (Exception l)
                 {
+                    serviceClient.Abort();
                     MessageBox.Show("Error durant la modificació " + l.Message, "Error modificacio");
                 }
 
@@ -796,6 +830,7 @@ namespace HSPresentacioWpf
             // Runs on every change of selection and makes a service call each time. The result
             // also replaces the activity used by the Consulta activitat tab.
             activitatEnConsulta = serviceClient.ConsultaActivitat((int)cboconsultaactivitats.SelectedValue);
+            serviceClient.Close();
             datagridconsultaactivitats.DataContext = activitatEnConsulta;
         }
 
@@ -809,6 +844,7 @@ namespace HSPresentacioWpf
             // This replaces clientEnConsulta, so a later Baixa on the client tab acts on this
             // guest.
             clientEnConsulta = serviceClient.ConsultaClient((int)cboclientconsulta.SelectedValue);
+            serviceClient.Close();
             datagridconsultaactivitats.DataContext = clientEnConsulta;
         }
 
@@ -826,12 +862,13 @@ namespace HSPresentacioWpf
                 // The guest's DNI is passed first and the activity id second. Keep this order if
                 // the call changes.
                 datagridconsultaactivitats.ItemsSource = serviceClient.LlistareservesQueryEmpleat((int)cboclientconsulta.SelectedValue, (int)cboconsultaactivitats.SelectedValue);
-                // The toolkit DataGrid builds its columns from the rows it receives, so a count of
-                // zero is read here as "no bookings came back". The column indexes below only hold
+                serviceClient.Close();
+                // The toolkit DataGrid builds its columns from the type of the rows, even when none
+                // came back, so the rows are counted here. The column indexes below only hold
                 // while the service keeps returning rows with the same fields in the same order.
                 // If a field is added or moved, the date format and the hidden columns will land
                 // on the wrong columns.
-                if (datagridconsultaactivitats.Columns.Count > 0)
+                if (datagridconsultaactivitats.Items.Count > 0)
                 {
                    (datagridconsultaactivitats.Columns[1] as Microsoft.Windows.Controls.DataGridBoundColumn).Binding.StringFormat = "dd/MM/yyyy";
                     // Columns 5, 6 and 10 are hidden by position, not by name.
@@ -860,6 +897,7 @@ namespace HSPresentacioWpf
             // This replaces espaiEnConsulta, so the Baixa and Modifica buttons for spaces act on
             // this space.
             espaiEnConsulta = serviceClient.ConsultaEspais((int)cboconsultaespais.SelectedValue);
+            serviceClient.Close();
             datagridconsultaespais.DataContext = espaiEnConsulta;
         }
 
@@ -872,6 +910,7 @@ namespace HSPresentacioWpf
 
             // This replaces clientEnConsulta, which is the guest the client tab acts on.
             clientEnConsulta = serviceClient.ConsultaClient((int)cboclientconsultaespai.SelectedValue);
+            serviceClient.Close();
             datagridconsultaespais.DataContext = clientEnConsulta;
         }
 
@@ -886,10 +925,10 @@ namespace HSPresentacioWpf
             {
                 // The guest's DNI is passed first and the space id second.
                 datagridconsultaespais.ItemsSource = serviceClient.LlistarespaisQueryEmpleats((int)cboclientconsultaespai.SelectedValue, (int)cboconsultaespais.SelectedValue);
-                // Columns are generated from the returned rows, so zero columns is taken to mean
-                // the guest has no bookings for that space. The indexes used below depend on the
-                // field order of the rows the service returns.
-                if (datagridconsultaespais.Columns.Count > 0)
+                serviceClient.Close();
+                // Zero rows means the guest has no bookings for that space. The indexes used below
+                // depend on the field order of the rows the service returns.
+                if (datagridconsultaespais.Items.Count > 0)
                 {
                     (datagridconsultaespais.Columns[1] as Microsoft.Windows.Controls.DataGridBoundColumn).Binding.StringFormat = "dd/MM/yyyy";
                     // This grid hides columns 4, 6 and 10, which is a different set from the
@@ -918,7 +957,8 @@ namespace HSPresentacioWpf
 
             // This replaces clientEnConsulta, which is the guest the client tab acts on.
             clientEnConsulta = serviceClient.ConsultaClient((int)cboclientconsultaserveis.SelectedValue);
-            datagridconsultaespais.DataContext = clientEnConsulta;
+            serviceClient.Close();
+            datagridconsultaserveis.DataContext = clientEnConsulta;
         }
 
         /// <summary>
@@ -931,7 +971,8 @@ namespace HSPresentacioWpf
             // This replaces serveiEnConsulta, which is the service the Baixa and Modifica buttons
             // for services use.
             serveiEnConsulta = serviceClient.ConsultaServeiE((int)cboconsultaserveis.SelectedValue);
-            datagridconsultaespais.DataContext = serveiEnConsulta;
+            serviceClient.Close();
+            datagridconsultaserveis.DataContext = serveiEnConsulta;
         }
 
         /// <summary>
@@ -945,10 +986,10 @@ namespace HSPresentacioWpf
             {
                 // The guest's DNI is passed first and the service id second.
                 datagridconsultaserveis.ItemsSource = serviceClient.LlistareservesserveihabitacionsQueryEmpleats((int)cboclientconsultaserveis.SelectedValue, (int)cboconsultaserveis.SelectedValue);
-                // Columns are generated from the returned rows, so zero columns is taken to mean
-                // there are no service requests. The indexes below depend on the field order of
-                // those rows.
-                if (datagridconsultaserveis.Columns.Count > 0)
+                serviceClient.Close();
+                // Zero rows means there are no service requests. The indexes below depend on the
+                // field order of those rows.
+                if (datagridconsultaserveis.Items.Count > 0)
                 {
                     (datagridconsultaserveis.Columns[2] as Microsoft.Windows.Controls.DataGridBoundColumn).Binding.StringFormat = "dd/MM/yyyy";
                     // Only columns 5 and 9 are hidden here.
