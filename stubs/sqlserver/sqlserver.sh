@@ -2,7 +2,7 @@
 # Stand-in for SQL Server, used because no SQL Server can be had here. Starts PostgreSQL 15 when it
 # is down, makes its role hotelspa, builds the stand-in and starts it in the background on
 # 127.0.0.1:${SQLSERVER_PORT:-14330} when nothing listens there.
-# With --recreate, HotelSpa is made anew from 001_QuaviTra/src/HotelSpa.sql (the stand-in restarts).
+# With --recreate, HotelSpa is made anew from QuaviTra/src/HotelSpa.sql (the stand-in restarts).
 set -euo pipefail
 here=$(cd "$(dirname "$0")" && pwd)
 root=$(cd "$here/../.." && pwd)
@@ -22,7 +22,7 @@ if [ "${1:-}" = "--recreate" ] || ! listening; then
   pkill -f "SqlServerStandIn.dll $port" && for _ in $(seq 50); do listening || break; sleep 0.1; done
   script=()
   if [ "${1:-}" = "--recreate" ] || ! su postgres -c "psql -qtAc \"SELECT 1 FROM pg_database WHERE datname = 'HotelSpa'\"" | grep -q 1; then
-    script=("$root/001_QuaviTra/src/HotelSpa.sql")
+    script=("$root/QuaviTra/src/HotelSpa.sql")
   fi
   setsid nohup dotnet "$out/SqlServerStandIn.dll" "$port" "${script[@]}" >"$here/bin/standin.log" 2>&1 </dev/null &
   for _ in $(seq 300); do listening && break; sleep 0.1; done
