@@ -86,17 +86,16 @@ namespace HSPresentacioWpf
                     TimeSpan? horainici = null;
                     if (cboHorariIniciSE.Text.Equals(String.Empty) == false) horainici = TimeSpan.Parse(cboHorariIniciSE.Text);
 
-                    TimeSpan? horafi = null;
                     // Both texts are parsed without the empty check used for horainici, so an
                     // empty start or duration throws FormatException, which the catch below
                     // reports. Example: 10:30 + 01:00 gives 11:30. The duration is read as a
                     // TimeSpan, so enter it as hh:mm. A bare "1" parses as one day.
-                    horafi = TimeSpan.Parse(cboHorariIniciSE.Text) + TimeSpan.Parse(textBoxperladuracio.Text); ;
+                    TimeSpan? horafi = TimeSpan.Parse(cboHorariIniciSE.Text) + TimeSpan.Parse(textBoxperladuracio.Text);
 
                     // If no sport is selected, SelectedValue is null and the (int) cast throws.
                     // The catch below shows that error instead of a validation message. The client
                     // id comes from the read-only text box, not from dniClient.
-                    int result = ServeiBD.AfegirReservaSE(int.Parse(textBoxIdClient.Text), (int)cboEsport.SelectedValue, data, horainici, horafi);
+                    ServeiBD.AfegirReservaSE(int.Parse(textBoxIdClient.Text), (int)cboEsport.SelectedValue, data, horainici, horafi);
                     ServeiBD.Close();
 
 
@@ -133,7 +132,7 @@ namespace HSPresentacioWpf
             // see the last queried activity.
             activitatEnConsulta = ServeiBD.ConsultaActivitat((int)cboEsport.SelectedValue);
             ServeiBD.Close();
-            this.gridspasport.DataContext = activitatEnConsulta as Activitat;
+            this.gridspasport.DataContext = activitatEnConsulta;
         }
 
         private void button1_Click(object sender, RoutedEventArgs e)
@@ -148,7 +147,7 @@ namespace HSPresentacioWpf
             activitatEnConsulta = null;
             // Clearing the DataContext after the text boxes keeps the grid from holding the
             // previous activity.
-            this.gridspasport.DataContext = null as Activitat;
+            this.gridspasport.DataContext = null;
         }
 
         private void btnconfirmaRestauracio_Click(object sender, RoutedEventArgs e)
@@ -167,7 +166,7 @@ namespace HSPresentacioWpf
 
                     // Unlike the sports booking, no end time is sent. Only the date is validated
                     // here, and a null space selection throws at the cast.
-                    int result = ServeiBD.AfegirReservaREST(int.Parse(textBoxIdClient.Text), (int)cboRestauracio.SelectedValue, data, horainici);
+                    ServeiBD.AfegirReservaREST(int.Parse(textBoxIdClient.Text), (int)cboRestauracio.SelectedValue, data, horainici);
                     ServeiBD.Close();
 
 
@@ -195,7 +194,7 @@ namespace HSPresentacioWpf
             HSIServiceClient ServeiBD = new HSIServiceClient();
             espaiEnConsulta = ServeiBD.ConsultaEspais((int)cboRestauracio.SelectedValue);
             ServeiBD.Close();
-            this.gridrestauracio.DataContext = espaiEnConsulta as Espai;
+            this.gridrestauracio.DataContext = espaiEnConsulta;
         }
 
         private void btnNetejaRestauracio_Click(object sender, RoutedEventArgs e)
@@ -210,7 +209,7 @@ namespace HSPresentacioWpf
             // The same -1 clearing convention as the sports tab applies here.
             this.cboRestauracio.SelectedValue = -1;
             espaiEnConsulta = null;
-            this.gridrestauracio.DataContext = null as Espai;
+            this.gridrestauracio.DataContext = null;
         }
 
         private void btnCrearServei_Click(object sender, RoutedEventArgs e)
