@@ -27,8 +27,8 @@ namespace HSNegociBO
         {
             //On comproba q el empleat ha iniciat sessió amb el seu usuari i password
 
-            Empleat cli = db.Empleats.Where(exist => exist.userEmpleat.Equals(user) && (exist.passwordEmpleat.Equals(password))).FirstOrDefault();
-            if (cli == null)
+            Empleat emp = db.Empleats.Where(exist => exist.userEmpleat.Equals(user) && (exist.passwordEmpleat.Equals(password))).FirstOrDefault();
+            if (emp == null)
                 throw new Exception("empleat no existeix");
             return true;
         }
@@ -43,13 +43,13 @@ namespace HSNegociBO
         public int AfegirReservaREST(int idclientRES, int idEspaiRES, DateTime? datareservaRES, TimeSpan? horaereservaRES)
         {
             //On es fa un Insert a la taula de reserves de la DB, perquè inserti una nova reserva de restauració amb les dades rebudes.            
-            Reserve cli = new Reserve();
+            Reserve res = new Reserve();
             db.Connection.Open();
-            cli.idClient = idclientRES;
-            cli.idEspai = idEspaiRES;           
-            cli.dataReserva = datareservaRES;
-            cli.horaReserva = horaereservaRES;
-            db.Reserves.InsertOnSubmit(cli);
+            res.idClient = idclientRES;
+            res.idEspai = idEspaiRES;           
+            res.dataReserva = datareservaRES;
+            res.horaReserva = horaereservaRES;
+            db.Reserves.InsertOnSubmit(res);
             try
             {
                 db.SubmitChanges();
@@ -59,15 +59,15 @@ namespace HSNegociBO
                 db.Connection.Close();
             }
             
-            return cli.idReserva;
+            return res.idReserva;
         }
 
         public void BaixaReservaREST(int idrest)
         {
             //On es fa un Delete a la taula de reserves de la DB, perquè esborri el que tingui el id com el que s'ha passat per paràmetres.
             
-            Reserve cli = db.Reserves.Where(rst => rst.idReserva == idrest).FirstOrDefault();
-            db.Reserves.DeleteOnSubmit(cli);
+            Reserve res = db.Reserves.Where(rst => rst.idReserva == idrest).FirstOrDefault();
+            db.Reserves.DeleteOnSubmit(res);
             db.SubmitChanges();
 
         }
@@ -76,25 +76,25 @@ namespace HSNegociBO
         {
             //On es fa un select a la taula de reserves de la DB, perquè retorni aquella entrada de la taula que tengui el id seleccionat per paràmetres.
            
-            Reserve cli;
+            Reserve res;
             db.Connection.Open();
-            cli= db.Reserves.Where(rst => rst.idReserva.Equals(idrest)).FirstOrDefault();
+            res= db.Reserves.Where(rst => rst.idReserva.Equals(idrest)).FirstOrDefault();
             db.Connection.Close();
 
-            return cli;
+            return res;
         }
 
         public void ModificaReservaREST(Reserve novaReserva)
         {          
             //On es fa un Update a la taula de reserves de la DB, per trobar aquell registre pel seu id, i posar-li els nous valors passats per el objecte.
-            Reserve novaCli = db.Reserves.Where(rst => rst.idReserva == novaReserva.idReserva).FirstOrDefault();
-            novaCli.idReserva = novaReserva.idReserva;
-            novaCli.idClient = novaReserva.idClient;
-            novaCli.idActivitat=novaReserva.idActivitat;
-            novaCli.idEspai=novaReserva.idEspai;
-            novaCli.dataReserva=novaReserva.dataReserva;
-            novaCli.horaReserva=novaReserva.horaReserva;
-            novaCli.horaReservaS=novaReserva.horaReservaS;           
+            Reserve res = db.Reserves.Where(rst => rst.idReserva == novaReserva.idReserva).FirstOrDefault();
+            res.idReserva = novaReserva.idReserva;
+            res.idClient = novaReserva.idClient;
+            res.idActivitat=novaReserva.idActivitat;
+            res.idEspai=novaReserva.idEspai;
+            res.dataReserva=novaReserva.dataReserva;
+            res.horaReserva=novaReserva.horaReserva;
+            res.horaReservaS=novaReserva.horaReservaS;           
             db.SubmitChanges();
             
         }
@@ -133,14 +133,14 @@ namespace HSNegociBO
         public int AfegirServei(int idClient, int idTipusServei, string text, DateTime? data, TimeSpan? hora)
         {
             //On es fa un Insert a la taula de serveis de la DB, perquè inserti un nou servei amb les dades rebudes.            
-            ServeiHabitacion cli = new ServeiHabitacion();
+            ServeiHabitacion servei = new ServeiHabitacion();
             db.Connection.Open();
-            cli.idClient = idClient;
-            cli.idTipusServei = idTipusServei;
-            cli.horaServei = hora;
-            cli.dataServei = data;
-            cli.textServei = text;
-            db.ServeiHabitacions.InsertOnSubmit(cli);
+            servei.idClient = idClient;
+            servei.idTipusServei = idTipusServei;
+            servei.horaServei = hora;
+            servei.dataServei = data;
+            servei.textServei = text;
+            db.ServeiHabitacions.InsertOnSubmit(servei);
             try
             {
                 db.SubmitChanges();
@@ -149,14 +149,14 @@ namespace HSNegociBO
             {
                 db.Connection.Close();
             }
-            return cli.idServei;
+            return servei.idServei;
         }
 
         public void BaixaServei(int id)
         {
             //On es fa un Delete a la taula de serveis de la DB, perquè esborri el que tingui el id com el que s'ha passat per paràmetres.
-            ServeiHabitacion cli = db.ServeiHabitacions.Where(s => s.idServei == id).FirstOrDefault();
-            db.ServeiHabitacions.DeleteOnSubmit(cli);
+            ServeiHabitacion servei = db.ServeiHabitacions.Where(s => s.idServei == id).FirstOrDefault();
+            db.ServeiHabitacions.DeleteOnSubmit(servei);
             db.SubmitChanges();
 
         }
@@ -165,24 +165,24 @@ namespace HSNegociBO
         {
             //On es fa un select a la taula de serveis de la DB, perquè retorni aquella entrada de la taula que tengui el id seleccionat per paràmetres.
 
-            ServeiHabitacion cli;
+            ServeiHabitacion servei;
             db.Connection.Open();
-            cli = db.ServeiHabitacions.Where(e => e.idServei.Equals(id)).FirstOrDefault();
+            servei = db.ServeiHabitacions.Where(e => e.idServei.Equals(id)).FirstOrDefault();
             db.Connection.Close();
 
-            return cli;
+            return servei;
         }
 
         public void ModificaServei(ServeiHabitacion nouServei)
         {
             //On es fa un Update a la taula de serveis de la DB, per trobar aquell registre pel seu id, i posar-li els nous valors passats per el objecte.
-            ServeiHabitacion novaCli = db.ServeiHabitacions.Where(e => e.idServei == nouServei.idServei).FirstOrDefault();
-            novaCli.idServei = nouServei.idServei;
-            novaCli.idClient = nouServei.idClient;           
-            novaCli.idTipusServei = nouServei.idTipusServei;
-            novaCli.horaServei=nouServei.horaServei;
-            novaCli.dataServei = nouServei.dataServei;
-            novaCli.textServei = nouServei.textServei;
+            ServeiHabitacion servei = db.ServeiHabitacions.Where(e => e.idServei == nouServei.idServei).FirstOrDefault();
+            servei.idServei = nouServei.idServei;
+            servei.idClient = nouServei.idClient;           
+            servei.idTipusServei = nouServei.idTipusServei;
+            servei.horaServei=nouServei.horaServei;
+            servei.dataServei = nouServei.dataServei;
+            servei.textServei = nouServei.textServei;
             db.SubmitChanges();
 
         }
@@ -244,30 +244,30 @@ namespace HSNegociBO
         public void AfegirEspai(int numespai, int tipusespai, string nomespai, string descripespai, TimeSpan horaespai, TimeSpan horaespaifi, int aforoespai, int tauespai)
         {
             //Aquí comprobem si existeix l'espai i, si no existeix, l'afegim
-            Espai cli;
+            Espai espai;
 
-            cli = new Espai();
+            espai = new Espai();
 
             db.Connection.Open();
 
-            cli.idEspai = numespai;
-            cli.idTipusEspai = tipusespai;
-            cli.nomEspai = nomespai;
-            cli.descripcioEspai = descripespai;
-            cli.horariEspai = horaespai;
-            cli.horariEspaiFi = horaespaifi;
-            cli.aforamentEspai = aforoespai;
-            cli.taulesEspai=tauespai;
+            espai.idEspai = numespai;
+            espai.idTipusEspai = tipusespai;
+            espai.nomEspai = nomespai;
+            espai.descripcioEspai = descripespai;
+            espai.horariEspai = horaespai;
+            espai.horariEspaiFi = horaespaifi;
+            espai.aforamentEspai = aforoespai;
+            espai.taulesEspai=tauespai;
 
             try
             {
-                Espai novaEspai = db.Espais.Where(exist => exist.idEspai.Equals(numespai)).FirstOrDefault();
-                if (novaEspai != null)
+                Espai espaiExistent = db.Espais.Where(exist => exist.idEspai.Equals(numespai)).FirstOrDefault();
+                if (espaiExistent != null)
                 {
                     throw new Exception("espai ja existeix");
                 }
 
-                db.Espais.InsertOnSubmit(cli);
+                db.Espais.InsertOnSubmit(espai);
                 db.SubmitChanges();
             }
             finally
@@ -279,10 +279,10 @@ namespace HSNegociBO
         public void BaixaEspai(int idesp)
         {
             //On es fa un Delete a la taula d'espais de la DB, perquè esborri el que tingui el id com l'id d'Espai que s'ha passat per paràmetres.
-            Espai cli;
+            Espai espai;
 
-            cli = db.Espais.Where(e => e.idEspai == idesp).FirstOrDefault();
-            db.Espais.DeleteOnSubmit(cli);
+            espai = db.Espais.Where(e => e.idEspai == idesp).FirstOrDefault();
+            db.Espais.DeleteOnSubmit(espai);
             db.SubmitChanges();
 
         }
@@ -290,37 +290,37 @@ namespace HSNegociBO
         public Espai ConsultaEspais(int idesp)
         {
             //Aquí seleccionem les dades de l'espai
-            Espai cli;
+            Espai espai;
             db.Connection.Open();
-            cli = db.Espais.Where(e => e.idEspai.Equals(idesp)).FirstOrDefault();
+            espai = db.Espais.Where(e => e.idEspai.Equals(idesp)).FirstOrDefault();
             db.Connection.Close();
 
-            return cli;
+            return espai;
         }
 
         public TipusEspai ConsultaTipusEspaiC(int tesp)
         {
             //Aquí seleccionem les dades del tipus d'espai
-            TipusEspai cli;
+            TipusEspai tipus;
 
-            cli = db.TipusEspais.Where(e => e.idTipusEspais.Equals(tesp)).FirstOrDefault();
+            tipus = db.TipusEspais.Where(e => e.idTipusEspais.Equals(tesp)).FirstOrDefault();
 
-            return cli;
+            return tipus;
         }
 
 
         public void ModificaEspai(Espai nouEspai)
         {
             //On es fa un Update a la taula d'espais de la DB, per trobar aquell registre pel seu id, i posar-li els nous valors passats per el objecte.
-            Espai novaCli = db.Espais.Where(e => e.idEspai == nouEspai.idEspai).FirstOrDefault();
-            novaCli.idEspai = nouEspai.idEspai;
-            novaCli.idTipusEspai = nouEspai.idTipusEspai;
-            novaCli.nomEspai = nouEspai.nomEspai;
-            novaCli.taulesEspai = nouEspai.taulesEspai;
-            novaCli.aforamentEspai = nouEspai.aforamentEspai;
-            novaCli.descripcioEspai = nouEspai.descripcioEspai;
-            novaCli.horariEspai = nouEspai.horariEspai;
-            novaCli.horariEspaiFi = nouEspai.horariEspaiFi;
+            Espai espai = db.Espais.Where(e => e.idEspai == nouEspai.idEspai).FirstOrDefault();
+            espai.idEspai = nouEspai.idEspai;
+            espai.idTipusEspai = nouEspai.idTipusEspai;
+            espai.nomEspai = nouEspai.nomEspai;
+            espai.taulesEspai = nouEspai.taulesEspai;
+            espai.aforamentEspai = nouEspai.aforamentEspai;
+            espai.descripcioEspai = nouEspai.descripcioEspai;
+            espai.horariEspai = nouEspai.horariEspai;
+            espai.horariEspaiFi = nouEspai.horariEspaiFi;
             db.SubmitChanges();
 
         }
