@@ -20,7 +20,7 @@ namespace HSNegociBO
         public void AfegirActivitat(Int32 numact, int tipusact,String nomact, String llocact, String descripact, TimeSpan horaact, TimeSpan horaactfi, TimeSpan duracioact)
         {
             Activitat aact = new Activitat();
-            Activitat actSSreg;
+            Activitat activitatExistent;
 
             db.Connection.Open();
             aact.idActivitat = numact;
@@ -33,11 +33,11 @@ namespace HSNegociBO
             aact.duracio = duracioact;
             try
             {
-                actSSreg = (from exist in (db.Activitats)
+                activitatExistent = (from exist in (db.Activitats)
                                        where exist.idActivitat.Equals(numact)
                                        select exist).FirstOrDefault();
 
-                 if (actSSreg != null)
+                 if (activitatExistent != null)
                     {
                         throw new Exception("activitat ja existeix");
                     }
@@ -83,11 +83,11 @@ namespace HSNegociBO
 
         public TipusActivitat ConsultaTipusActivitatC(int tact)
         {
-            TipusActivitat cacle;
-            cacle = (from a in db.TipusActivitats
+            TipusActivitat tipus;
+            tipus = (from a in db.TipusActivitats
                     where a.idTipusActivitat.Equals(tact)
                     select a).FirstOrDefault();
-            return cacle;
+            return tipus;
         }
 
 

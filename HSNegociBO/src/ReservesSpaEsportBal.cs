@@ -10,7 +10,7 @@ namespace HSNegociBO {
         
         private HSDataClassesDataContext db = new HSDataClassesDataContext();
         
-        public int AfegirReservaSE(int idclientSE, int idactivitatSE, System.Nullable<System.DateTime> datareservaSE, System.Nullable<System.TimeSpan> horaereservaSE, System.Nullable<System.TimeSpan> horasreservaSE) {
+        public int AfegirReservaSE(int idclientSE, int idactivitatSE, DateTime? datareservaSE, TimeSpan? horaereservaSE, TimeSpan? horasreservaSE) {
             Reserve res = new Reserve();
             // The connection is opened explicitly so the insert and submit share one open
             // connection, and it is closed again even when SubmitChanges throws.
@@ -33,11 +33,11 @@ namespace HSNegociBO {
         }
         
         public void BaixaReservaSE(int idrs) {
-            Reserve idasp;
+            Reserve res;
             // FirstOrDefault returns null when no booking has this number, and DeleteOnSubmit is
             // then called with null.
-            idasp = db.Reserves.Where(spa => spa.idReserva == idrs).FirstOrDefault();
-            db.Reserves.DeleteOnSubmit(idasp);
+            res = db.Reserves.Where(spa => spa.idReserva == idrs).FirstOrDefault();
+            db.Reserves.DeleteOnSubmit(res);
             db.SubmitChanges();
         }
         

@@ -19,18 +19,18 @@ namespace HSNegociBO
         public void AfegirServeiE(Int32 numservei, String nomservei)
         {
             TipusServei se = new TipusServei();
-            TipusServei serveiser;
+            TipusServei serveiExistent;
 
             db.Connection.Open();
             se.idServei = numservei;
             se.nomServei = nomservei;
             try
             {
-                serveiser = (from exist in (db.TipusServeis)
+                serveiExistent = (from exist in (db.TipusServeis)
                                        where exist.idServei.Equals(numservei)
                                        select exist).FirstOrDefault();
 
-                if (serveiser != null)
+                if (serveiExistent != null)
                 {
                     throw new Exception("servei d'habitacions ja existeix");
                 }
