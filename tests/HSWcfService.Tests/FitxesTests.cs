@@ -5,7 +5,7 @@ using Xunit;
 
 namespace HSWcfService.Tests
 {
-    /// <summary>Jobs 3 to 10: register, look up, change and remove guests, activities, spaces and room-service types.</summary>
+    /// <summary>Register, look up, change and remove guests, activities, spaces and room-service types.</summary>
     [Collection("servei")]
     public class FitxesTests
     {

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace HSWcfService.Tests
 {
-    /// <summary>Jobs 11 to 20: bookings and room-service requests, their listings and cancellation.</summary>
+    /// <summary>Bookings and room-service requests, their listings and cancellation.</summary>
     [Collection("servei")]
     public class ReservesTests
     {
